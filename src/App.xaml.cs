@@ -15,7 +15,6 @@ using Installer.ViewModels;
 using Installer.Views;
 using static Installer.Core.Resources.Languages.Lang;
 using static Installer.Utilities.UiHelper;
-using ShutdownMode = System.Windows.ShutdownMode;
 
 namespace Installer
 {
