@@ -121,7 +121,7 @@ namespace Installer
                 Logger.Exception(ex);
 
                 ShowFatalErrorDetailedMessageBox(ex);
-                System.Environment.Exit(_appExitCodeSelector.GetExitCode(WinExitCodes.ErrorFunction));
+                Environment.Exit(_appExitCodeSelector.GetExitCode(WinExitCodes.ErrorFunction));
             }
         }
     }
