@@ -76,7 +76,7 @@ namespace Installer
         public const string NoGfxDrv = "nogfxdrv";
 
         public const string Uwd = "UWD";
-        public const string NoUwDcleanup = "noUWDcleanup";
+        public const string NoUwdCleanup = "noUWDcleanup";
 
         /// <summary>
         /// Auto-install arguments are split on this character into a key and a value.
